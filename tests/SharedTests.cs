@@ -65,10 +65,11 @@ namespace Tests
 		}
 
 		[Fact]
-		public void DelayEndsAfterItsTimeOrWhenCanceled()
+		public async Task DelayEndsAfterItsTimeOrWhenCanceled()
 		{
 			var watch = Stopwatch.StartNew();
-			Assert.True(Hss.Shared.Extensions.TaskExtensions.Delay(TimeSpan.FromMilliseconds(200), CancellationToken.None).Wait(10000));
+			var elapsed = Hss.Shared.Extensions.TaskExtensions.Delay(TimeSpan.FromMilliseconds(200), CancellationToken.None);
+			Assert.Same(elapsed, await Task.WhenAny(elapsed, Task.Delay(10000)));
 			Assert.True(watch.ElapsedMilliseconds >= 190);
 
 			var cancellation = new CancellationTokenSource();
@@ -78,13 +79,13 @@ namespace Tests
 		}
 
 		[Fact]
-		public void UnwrapSilentlyKeepsTheInnerOutcome()
+		public async Task UnwrapSilentlyKeepsTheInnerOutcome()
 		{
-			Assert.Equal(5, Task.FromResult(Task.FromResult(5)).UnwrapSilently().Result);
+			Assert.Equal(5, await Task.FromResult(Task.FromResult(5)).UnwrapSilently());
 
 			var error = new InvalidOperationException();
 			var faulted = Task.FromResult(Task.FromException<int>(error)).UnwrapSilently();
-			Assert.Same(error, Assert.Throws<AggregateException>(() => faulted.Wait()).InnerException);
+			Assert.Same(error, await Assert.ThrowsAsync<InvalidOperationException>(() => faulted));
 		}
 
 		[Fact]
