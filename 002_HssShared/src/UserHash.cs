@@ -112,14 +112,14 @@ namespace Hss.Shared
             StringBuilder sb = new StringBuilder(UNIQUE_ID_TO_HASH_MAX_STR);
 
             //
-            // The following code is to retrieve the volume information for the current drive
+            // The following code is to retrieve the volume information for the program's drive
             // This should generated a unique 32-bit identifier
             //
             int volSerialNumber, unused;
-            // A null root path queries the volume of the current directory, so the serial depends
-            // on where the process is started.
+            // The root of the program's own folder is queried, so the serial doesn't depend on
+            // the directory the process is started in.
             if (UnsafeNativeMethods.GetVolumeInformation(
-                null, null, 0,
+                Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory), null, 0,
                 out volSerialNumber,
                 out unused,
                 out unused,
@@ -261,15 +261,18 @@ namespace Hss.Shared
         // Returns the BIOS serial number, read through WMI
         private static string GetBiosSerialNumber()
         {
-            var searcher = new ManagementObjectSearcher("Select * From Win32_BIOS");
-            foreach (ManagementObject wmi in searcher.Get())
+            using (var searcher = new ManagementObjectSearcher("Select * From Win32_BIOS"))
+            using (var results = searcher.Get())
             {
-                // Returns the first non-blank serial; if there are none, the result is empty and
-                // contributes nothing.
-                var biosSerialNumber = wmi["SerialNumber"].ToString().Trim();
-                if (!String.IsNullOrEmpty(biosSerialNumber))
+                foreach (ManagementObject wmi in results)
                 {
-                    return biosSerialNumber;
+                    // Returns the first non-blank serial; if there are none, the result is empty
+                    // and contributes nothing.
+                    var biosSerialNumber = wmi["SerialNumber"].ToString().Trim();
+                    if (!String.IsNullOrEmpty(biosSerialNumber))
+                    {
+                        return biosSerialNumber;
+                    }
                 }
             }
 

@@ -50,9 +50,10 @@ namespace Hss.Shared.Extensions
             // wins, and the other call is ignored.
             token.Register(() => taskSource.TrySetCanceled());
 
-            // This is a System.Timers timer, which auto-resets; it is stopped once the task
+            // This is a System.Timers timer, set to fire once; it is stopped once the task
             // finishes in either way.
             var timer = new System.Timers.Timer(timeSpan.TotalMilliseconds);
+            timer.AutoReset = false;
 
             timer.Elapsed += (sender, args) => taskSource.TrySetResult(null);
             taskSource.Task.ContinueWith(antecendent => timer.Stop());
