@@ -56,7 +56,7 @@ namespace Hss.Shared.Extensions
             timer.AutoReset = false;
 
             timer.Elapsed += (sender, args) => taskSource.TrySetResult(null);
-            taskSource.Task.ContinueWith(antecendent => timer.Stop());
+            taskSource.Task.ContinueWith(antecedent => timer.Stop());
 
             timer.Start();
 
