@@ -70,7 +70,7 @@ namespace Hss.Shared
         private static string GetUniqueUserId()
         {
             // Limit the MachineId to 255 characters, so we can prepend an prefix
-            string machineId = (GetUniqueMachineId()).Left(UNIQUE_ID_TO_HASH_MAX_STR - SIZEOF_PREFIX);
+            string machineId = GetUniqueMachineId().Left(UNIQUE_ID_TO_HASH_MAX_STR - SIZEOF_PREFIX);
 
             // Compute an MD5 combining the prefix and machineId
             MD5CryptoServiceProvider md5Hash = new MD5CryptoServiceProvider();
@@ -97,9 +97,7 @@ namespace Hss.Shared
             }
 
             // Convert the md5 into hex characters
-            string hash = BinaryToHex(md5);
-
-            return PLATFORM_PREFIX + hash;
+            return PLATFORM_PREFIX + BinaryToHex(md5);
         }
         
         // Returns a unique machine identifier containing
@@ -136,9 +134,8 @@ namespace Hss.Shared
             {
                 if (hashVersion < 3)
                 {
-                    string MachineName = Dns.GetHostName();
                     // The host name is capped at 63 characters (256 / 4 - 1).
-                    sb.Append(MachineName.Left(UNIQUE_ID_TO_HASH_MAX_STR / 4 - SIZEOF_PREFIX));
+                    sb.Append(Dns.GetHostName().Left(UNIQUE_ID_TO_HASH_MAX_STR / 4 - SIZEOF_PREFIX));
                 }
             }
             catch {};
