@@ -79,20 +79,19 @@ public class ResourceCulture
         using (StreamReader reader = new StreamReader(stream))
         {
             while (reader.Peek() >= 0) {
-                String l = reader.ReadLine();
+                String line = reader.ReadLine();
                 // Splits on the first '=' only, so values may themselves contain '='. Lines
                 // without '=' are skipped, and a later duplicate key overwrites an earlier one.
-                int idx = l.IndexOf('=');
+                int idx = line.IndexOf('=');
                 if (idx != -1)
-                    _text[l.Substring(0, idx)] = l.Substring(idx + 1);
+                    _text[line.Substring(0, idx)] = line.Substring(idx + 1);
             }
         }
     }
 
     public static void LoadFromNsiFile(String path, String cultureName)
     {
-        String[] text = File.ReadAllLines(path);
-        foreach (String line in text) {
+        foreach (String line in File.ReadAllLines(path)) {
             String[] items = line.Split('\t');
             // Only tab-separated lines with exactly four fields count; the second field is the
             // string id and the fourth is a quoted value.
