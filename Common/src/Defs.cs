@@ -75,7 +75,7 @@ public class Defs : NsiDefs
 	public const string VISTA_HLP_DLL_IN_PATH                  = HOME_COMMON + @"\" + VISTA_HLP_DLL;
 	public const string ELITE_STORE_FILE_SRC_PATH              = "${CONFIG_DIR}\\hss_data\\el";
 	public const string MSVC_DLLS_HOME                         = HOME_COMMON + @"\redist\v14\x86";
-	public const string MSVC_DLLS_PATH                         = @"" + MSVC_DLLS_HOME + @"\*.dll";
+	public const string MSVC_DLLS_PATH                         = MSVC_DLLS_HOME + @"\*.dll";
 	public const string MSVC_REDIST_REG_PATH                   = @"Software\Microsoft\VisualStudio\14.0\VC\Runtimes\x86";
 	public const string HSS_CRASHRPT_LANG_INI                  = "crashrpt_lang.ini";
 	public const string CRASHRPT_LANG_INI_IN_PATH              = HOME_COMMON + @"\" + HSS_CRASHRPT_LANG_INI;
@@ -227,7 +227,7 @@ public class Defs : NsiDefs
             if (p.ContainsKey("VERSION_BUILD"))
     			return p["VERSION_BUILD"];
             else
-                return "0";
+                return NsiDefs.VERSION_BUILD;
 		}
 	}
     
