@@ -53,7 +53,7 @@ namespace Hss.Service.Management.Contract
 		/// </summary>
 		/// <returns>Connection state</returns>
 		[OperationContract]
-		Contract.ConnectionState GetConnectionState();
+		ConnectionState GetConnectionState();
 
 
 		/// <summary>
